@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Stego_App
+{
+    public partial class DecryptionForm : Form
+    {
+        public DecryptionForm()
+        {
+            InitializeComponent();
+        }
+
+        private void DecryptionForm_Load(object sender, EventArgs e)
+        {
+            Control.CheckForIllegalCrossThreadCalls = false;
+        }
+
+        private void btnLoadKey_Click(object sender, EventArgs e)
+        {
+            if (keyfiledialog.ShowDialog() == DialogResult.OK)
+            {
+                tbKeyFile.Text = keyfiledialog.FileName;
+            }
+        }
+
+        private void btnLoadStego_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog opd1 = new OpenFileDialog();
+            if (opd1.ShowDialog() == DialogResult.OK)
+            {
+                tbStego.Text = opd1.FileName;
+            }
+        }
+
+        public void btnDecrypt_Click(object sender, EventArgs e)
+        {
+            string keystr = tbKeyFile.Text;
+            if (keystr == "")
+            {
+                MessageBox.Show("Key file name cannot be blank!");
+            }
+            else
+            {
+                var finalkey = Decode64(File.ReadAllText(tbKeyFile.Text));
+                if (finalkey != "error")
+                {
+                    File.WriteAllText("tmpfile", finalkey);
+
+                    string stegofile = tbStego.Text;
+                    var linesInKeyFile = File.ReadAllLines("tmpfile");
+                    var checker = linesInKeyFile[0];
+                    var offset = linesInKeyFile[1];
+                    var lengthofmessage = linesInKeyFile[2];
+                    var xorkey = linesInKeyFile[3];
+                    var RC4Key = linesInKeyFile[4];
+                    switch (checker)
+                    {
+                        case "XOR":
+                            var bytes = File.ReadAllBytes(stegofile);
+                            var restbytes = bytes.Skip(Convert.ToInt32(offset)).ToArray();
+                            var xoredData = new byte[restbytes.Length];
+                            for (var i = 0; i < restbytes.Length; i++)
+                            {
+                                xoredData[i] = (byte)(restbytes[i] ^ Convert.ToInt32(xorkey));
+                            }
+                            if (xoredData.Length == Convert.ToInt32(lengthofmessage))
+                            {
+                                File.WriteAllBytes(stegofile + "_decrypted", xoredData);
+                                lblResult.Text += " Complete!";
+                            }
+                            else
+                            {
+                                MessageBox.Show("Corrupted file!");
+                                return;
+                            }
+                            
+                                break;
+                        case "OR":
+                                byte[] bytez = File.ReadAllBytes(stegofile);
+                                var restbytez = bytez.Skip(Convert.ToInt32(offset)).ToArray();
+                                var xoredDataz = new byte[restbytez.Length];
+                                for (var i = 0; i < restbytez.Length; i++)
+                                {
+                                xoredDataz[i] = (byte)(restbytez[i] | Convert.ToInt32(xorkey));
+                                }
+                            if (xoredDataz.Length == Convert.ToInt32(lengthofmessage))
+                            {
+                                File.WriteAllBytes(stegofile + "_decrypted", xoredDataz);
+                                lblResult.Text += " Complete!";
+                            }
+                            else
+                            {
+                                MessageBox.Show("Corrupted file!");
+                                return;
+                            }
+                                break;
+                        case "Left Shift":
+                                byte[] bytes1 = File.ReadAllBytes(stegofile);
+                                var restbytes1 = bytes1.Skip(Convert.ToInt32(offset)).ToArray();
+                                var xoredData1 = new byte[restbytes1.Length];
+                                for (var i = 0; i < restbytes1.Length; i++)
+                                {
+                                xoredData1[i] = (byte)(restbytes1[i] << Convert.ToInt32(xorkey));
+                                }
+                            if (xoredData1.Length == Convert.ToInt32(lengthofmessage))
+                            {
+                                File.WriteAllBytes(stegofile + "_decrypted", xoredData1);
+                                lblResult.Text += " Complete!";
+                            }
+                            else
+                            {
+                                MessageBox.Show("Corrupted file!");
+                                return;
+                            }
+                                break;
+                        case "Right Shift":
+                                byte[] bytes2 = File.ReadAllBytes(stegofile);
+                                var restbytes2 = bytes2.Skip(Convert.ToInt32(offset)).ToArray();
+                                var xoredData2 = new byte[restbytes2.Length];
+                                for (var i = 0; i < restbytes2.Length; i++)
+                                {
+                                xoredData2[i] = (byte)(restbytes2[i] | Convert.ToInt32(xorkey));
+                                }
+                            if (xoredData2.Length == Convert.ToInt32(lengthofmessage))
+                            {
+                                File.WriteAllBytes(stegofile + "_decrypted", xoredData2);
+                                lblResult.Text += " Complete!";
+                            }
+                            else
+                            {
+                                MessageBox.Show("Corrupted file!");
+                                return;
+                            }
+                                break;
+                        case "RC4":
+                                byte[] bytes4 = File.ReadAllBytes(stegofile);
+                                var restbytes4 = bytes4.Skip(Convert.ToInt32(offset)).ToArray();
+                                RC4Encryptor decrypter = new RC4Encryptor(StringToByteArray(xorkey));
+                                decrypter.Decrypt(restbytes4);
+                                File.WriteAllBytes(tbStego.Text + "_decrypted", restbytes4);
+                            lblResult.Text += " Complete!";
+                            break;
+                    }
+                    File.Delete("tmpfile");
+                }
+            }
+        }
+
+        public string Decode64(string str)
+        {
+            try
+            {
+                byte[] base64EncodedBytes = System.Convert.FromBase64String(str);
+                return Encoding.UTF8.GetString(base64EncodedBytes);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Something is wrong with the key file. Corrupted perhaps?");
+                return "error";
+            }
+
+        }
+
+        static byte[] StringToByteArray(string s)
+        {
+            if (s.Length == 0) throw new System.ArgumentException("Invalid argument: s must be non-empty string.");
+            var bytes = new byte[s.Length * sizeof(char)];
+            System.Buffer.BlockCopy(s.ToCharArray(), 0, bytes, 0, bytes.Length);
+            return bytes;
+        }
+    }
+}
