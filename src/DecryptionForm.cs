@@ -122,7 +122,7 @@ namespace Stego_App
                                 var xoredData2 = new byte[restbytes2.Length];
                                 for (var i = 0; i < restbytes2.Length; i++)
                                 {
-                                xoredData2[i] = (byte)(restbytes2[i] | Convert.ToInt32(xorkey));
+                                xoredData2[i] = (byte)(restbytes2[i] >> Convert.ToInt32(xorkey));
                                 }
                             if (xoredData2.Length == Convert.ToInt32(lengthofmessage))
                             {
@@ -138,8 +138,8 @@ namespace Stego_App
                         case "RC4":
                                 byte[] bytes4 = File.ReadAllBytes(stegofile);
                                 var restbytes4 = bytes4.Skip(Convert.ToInt32(offset)).ToArray();
-                                RC4Encryptor decrypter = new RC4Encryptor(StringToByteArray(xorkey));
-                                decrypter.Decrypt(restbytes4);
+                                RC4Encryptor decrypter = new RC4Encryptor(StringToByteArray(RC4Key));
+                                restbytes4 = decrypter.Decrypt(restbytes4);
                                 File.WriteAllBytes(tbStego.Text + "_decrypted", restbytes4);
                             lblResult.Text += " Complete!";
                             break;
