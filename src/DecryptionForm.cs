@@ -42,6 +42,10 @@ namespace Stego_App
             {
                 MessageBox.Show("Key file name cannot be blank!");
             }
+            else if (tbStego.Text == "")
+            {
+                MessageBox.Show("Stego file name cannot be blank!");
+            }
             else
             {
                 var finalkey = Decode64(File.ReadAllText(tbKeyFile.Text));
