@@ -37,6 +37,7 @@ namespace Stego_App
 
         public void btnDecrypt_Click(object sender, EventArgs e)
         {
+            lblResult.Text = "Result:";
             string keystr = tbKeyFile.Text;
             if (keystr == "")
             {
