@@ -38,8 +38,7 @@ namespace Stego_App
         public void btnDecrypt_Click(object sender, EventArgs e)
         {
             lblResult.Text = "Result:";
-            string keystr = tbKeyFile.Text;
-            if (keystr == "")
+            if (tbKeyFile.Text == "")
             {
                 MessageBox.Show("Key file name cannot be blank!");
             }
