@@ -85,14 +85,14 @@ namespace Stego_App
                         case "OR":
                                 byte[] bytez = File.ReadAllBytes(stegofile);
                                 var restbytez = bytez.Skip(Convert.ToInt32(offset)).ToArray();
-                                var xoredDataz = new byte[restbytez.Length];
+                                var oredData = new byte[restbytez.Length];
                                 for (var i = 0; i < restbytez.Length; i++)
                                 {
-                                xoredDataz[i] = (byte)(restbytez[i] | Convert.ToInt32(xorkey));
+                                oredData[i] = (byte)(restbytez[i] | Convert.ToInt32(xorkey));
                                 }
-                            if (xoredDataz.Length == Convert.ToInt32(lengthofmessage))
+                            if (oredData.Length == Convert.ToInt32(lengthofmessage))
                             {
-                                File.WriteAllBytes(stegofile + "_decrypted", xoredDataz);
+                                File.WriteAllBytes(stegofile + "_decrypted", oredData);
                                 lblResult.Text += " Complete!";
                             }
                             else
@@ -104,14 +104,14 @@ namespace Stego_App
                         case "Left Shift":
                                 byte[] bytes1 = File.ReadAllBytes(stegofile);
                                 var restbytes1 = bytes1.Skip(Convert.ToInt32(offset)).ToArray();
-                                var xoredData1 = new byte[restbytes1.Length];
+                                var leftShiftedData = new byte[restbytes1.Length];
                                 for (var i = 0; i < restbytes1.Length; i++)
                                 {
-                                xoredData1[i] = (byte)(restbytes1[i] << Convert.ToInt32(xorkey));
+                                leftShiftedData[i] = (byte)(restbytes1[i] << Convert.ToInt32(xorkey));
                                 }
-                            if (xoredData1.Length == Convert.ToInt32(lengthofmessage))
+                            if (leftShiftedData.Length == Convert.ToInt32(lengthofmessage))
                             {
-                                File.WriteAllBytes(stegofile + "_decrypted", xoredData1);
+                                File.WriteAllBytes(stegofile + "_decrypted", leftShiftedData);
                                 lblResult.Text += " Complete!";
                             }
                             else
@@ -123,14 +123,14 @@ namespace Stego_App
                         case "Right Shift":
                                 byte[] bytes2 = File.ReadAllBytes(stegofile);
                                 var restbytes2 = bytes2.Skip(Convert.ToInt32(offset)).ToArray();
-                                var xoredData2 = new byte[restbytes2.Length];
+                                var rightShiftedData = new byte[restbytes2.Length];
                                 for (var i = 0; i < restbytes2.Length; i++)
                                 {
-                                xoredData2[i] = (byte)(restbytes2[i] >> Convert.ToInt32(xorkey));
+                                rightShiftedData[i] = (byte)(restbytes2[i] >> Convert.ToInt32(xorkey));
                                 }
-                            if (xoredData2.Length == Convert.ToInt32(lengthofmessage))
+                            if (rightShiftedData.Length == Convert.ToInt32(lengthofmessage))
                             {
-                                File.WriteAllBytes(stegofile + "_decrypted", xoredData2);
+                                File.WriteAllBytes(stegofile + "_decrypted", rightShiftedData);
                                 lblResult.Text += " Complete!";
                             }
                             else
