@@ -55,12 +55,12 @@ namespace Stego_App
 
                     string stegofile = tbStego.Text;
                     var linesInKeyFile = File.ReadAllLines("tmpfile");
-                    var checker = linesInKeyFile[0];
+                    var method = linesInKeyFile[0];
                     var offset = linesInKeyFile[1];
                     var lengthofmessage = linesInKeyFile[2];
-                    var xorkey = linesInKeyFile[3];
+                    var key = linesInKeyFile[3];
                     var RC4Key = linesInKeyFile[4];
-                    switch (checker)
+                    switch (method)
                     {
                         case "XOR":
                             var bytes = File.ReadAllBytes(stegofile);
@@ -68,7 +68,7 @@ namespace Stego_App
                             var xoredData = new byte[restbytes.Length];
                             for (var i = 0; i < restbytes.Length; i++)
                             {
-                                xoredData[i] = (byte)(restbytes[i] ^ Convert.ToInt32(xorkey));
+                                xoredData[i] = (byte)(restbytes[i] ^ Convert.ToInt32(key));
                             }
                             if (xoredData.Length == Convert.ToInt32(lengthofmessage))
                             {
@@ -88,7 +88,7 @@ namespace Stego_App
                                 var oredData = new byte[restbytez.Length];
                                 for (var i = 0; i < restbytez.Length; i++)
                                 {
-                                oredData[i] = (byte)(restbytez[i] | Convert.ToInt32(xorkey));
+                                oredData[i] = (byte)(restbytez[i] | Convert.ToInt32(key));
                                 }
                             if (oredData.Length == Convert.ToInt32(lengthofmessage))
                             {
@@ -107,7 +107,7 @@ namespace Stego_App
                                 var leftShiftedData = new byte[restbytes1.Length];
                                 for (var i = 0; i < restbytes1.Length; i++)
                                 {
-                                leftShiftedData[i] = (byte)(restbytes1[i] << Convert.ToInt32(xorkey));
+                                leftShiftedData[i] = (byte)(restbytes1[i] << Convert.ToInt32(key));
                                 }
                             if (leftShiftedData.Length == Convert.ToInt32(lengthofmessage))
                             {
@@ -126,7 +126,7 @@ namespace Stego_App
                                 var rightShiftedData = new byte[restbytes2.Length];
                                 for (var i = 0; i < restbytes2.Length; i++)
                                 {
-                                rightShiftedData[i] = (byte)(restbytes2[i] >> Convert.ToInt32(xorkey));
+                                rightShiftedData[i] = (byte)(restbytes2[i] >> Convert.ToInt32(key));
                                 }
                             if (rightShiftedData.Length == Convert.ToInt32(lengthofmessage))
                             {
